@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace WPFUI
+{
+    public partial class App : Application
+    {
+    }
+}
