@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace WPFUI
+{
+    public partial class SimpleUserControl : UserControl
+    {
+        public SimpleUserControl()
+        {
+            InitializeComponent();
+        }
+    }
+}
